@@ -98,7 +98,7 @@ namespace CalviTo
 
         int currMinMem = 4000;
         int currMaxMem = 20000;
-        int currErrorMem = 300;
+        int currErrorMem = 3000;
         double tempMinMem = -200.0;
         double tempMaxMem = 400.0;
 
@@ -1011,7 +1011,8 @@ namespace CalviTo
         private void buttonDisConCalib_Click(object sender, EventArgs e)
         {
             CAL_ExitAutoCal();
-
+            timer1.Enabled = false;
+            calibPhase = 0;
         }
 
         private void buttonStartAutoCalib_Click(object sender, EventArgs e)
