@@ -64,7 +64,7 @@ namespace CalviTo.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
             string sn = "12" + DateTime.Today.ToString("yyMMdd");
-            using (Bench bench = new Bench())
+            using (new Bench())
             using (Ui ui = Ui.Connected())
             {
                 ui.SaveAs = file;

@@ -178,7 +178,7 @@ namespace CalviTo.Tests
         [Fact]
         public void ReadCalibrationFillsTheThreeWirings()
         {
-            using (Bench bench = new Bench())
+            using (new Bench())
             using (Ui ui = Ui.Connected())
             {
                 ui.Click("buttonGetCalib");
@@ -192,7 +192,7 @@ namespace CalviTo.Tests
         [Fact]
         public void WriteCalibrationSendsTheOffsets()
         {
-            using (Bench bench = new Bench())
+            using (new Bench())
             using (Ui ui = Ui.Connected())
             {
                 WriteOffsets(ui, "0,5", "-0,25", "0,1");
@@ -208,7 +208,7 @@ namespace CalviTo.Tests
         [Fact]
         public void WriteCalibrationNamesABadOffsetAndResetSendsZeros()
         {
-            using (Bench bench = new Bench())
+            using (new Bench())
             using (Ui ui = Ui.Connected())
             {
                 WriteOffsets(ui, "1", "abc", "1");
