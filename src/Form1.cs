@@ -1013,6 +1013,8 @@ namespace CalviTo
             CAL_ExitAutoCal();
             timer1.Enabled = false;
             calibPhase = 0;
+            timer2.Enabled = false;
+            stopWatch.Stop();
         }
 
         private void buttonStartAutoCalib_Click(object sender, EventArgs e)
@@ -1075,7 +1077,7 @@ namespace CalviTo
 
             //Start calibration process
            //Start timer
-            stopWatch.Start();
+            stopWatch.Restart();
             timer2.Enabled = true;
 
             //Get Rref

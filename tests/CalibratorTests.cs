@@ -109,9 +109,11 @@ namespace CalviTo.Tests
 
                 ui.Click("buttonDisConCalib");
                 int logged = bench.Log.Length;
+                string elapsed = ui.Text("label13");
                 ui.Pump(40);
 
                 Assert.Equal("", bench.Log.Substring(logged));
+                Assert.Equal(elapsed, ui.Text("label13"));
                 Assert.DoesNotContain("Error", ui.Activity);
                 Assert.False(ui.PortOpen("serialPort2"));
                 Assert.True(ui.PortOpen("serialPort1"));
