@@ -1163,8 +1163,9 @@ namespace CalviTo
                 //Ask for Temperature to calculate offset
                 calibPhase = 0;
                 // The first reading is taken by timer1 after its interval. The 60 s wait before it
-                // lets the probe settle at -175 °C.
-                timer1.Enabled = true;
+                // lets the probe settle at -175 °C. After Arrêtez during it, the calibrator is
+                // closed and timer1 stays off.
+                timer1.Enabled = serialPort2.IsOpen;
 
             }
             catch
@@ -1773,7 +1774,7 @@ namespace CalviTo
                         buttonSetCalib.Enabled = true;
                         buttonSetConfigs.Enabled = true;
                         buttonLoadConfigs.Enabled = true;
-                        buttonStart.Enabled = true;
+                        buttonStart.Enabled = !serialPort1.IsOpen;
                         buttonStop.Enabled = true;
                         buttonStartAutoCalib.Enabled = true;
                         buttonInitTest.Enabled = true;
@@ -1787,7 +1788,7 @@ namespace CalviTo
                         stopWatch.Stop();
                         
                     }
-                    else timer1.Enabled = true;
+                    else timer1.Enabled = serialPort2.IsOpen;
                 }
                 catch
                 {
@@ -1863,7 +1864,7 @@ namespace CalviTo
                 // stored only after it returns.
                 this.Invoke(new EventHandler(SendConfigs));
             }
-            catch (Exception exc) { }
+            catch (Exception exc) { label11.Text = "Erreur dans le processus de configuration!"; }
 
 
             // The "last sent" memory is updated from the text boxes whether or not the device
@@ -2108,9 +2109,12 @@ namespace CalviTo
                     , Microsoft.VisualBasic.MsgBoxStyle.Information, "Auto-Calibration");
             }
             // Loop power is removed and the calibrator put on standby before the port closes,
-            // whichever way the test ended.
-            serialPort2.Write(loopPowerOffAm);
-            serialPort2.Write(setStbyModeAM);
+            // whichever way the test ended, unless a calibrator error has already closed it.
+            if (serialPort2.IsOpen)
+            {
+                serialPort2.Write(loopPowerOffAm);
+                serialPort2.Write(setStbyModeAM);
+            }
 
             //Disconnect calibrator
             CAL_ExitAutoCal();
@@ -2153,7 +2157,7 @@ namespace CalviTo
             buttonSetCalib.Enabled = true;
             buttonSetConfigs.Enabled = true;
             buttonLoadConfigs.Enabled = true;
-            buttonStart.Enabled = true;
+            buttonStart.Enabled = !serialPort1.IsOpen;
             buttonStop.Enabled = true;
             buttonStartAutoCalib.Enabled = true;
             button1.Enabled = true;
@@ -2209,6 +2213,8 @@ namespace CalviTo
             catch
             {
                 textBoxActivity.AppendText("Error connecting to Cal");
+                if (calCon == true)
+                    CAL_Disconnect();
                 return false;
             }
 
@@ -2467,7 +2473,7 @@ namespace CalviTo
             try
             {
                 // Opened in append mode, so every calibration in the session adds lines to the
-                // same file. Write errors are swallowed, and the run continues without a record.
+                // same file. A write error is shown, and the run continues without a record.
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter(this.fileToSaveCal, true))
                 {
                     sw.Write(newCal);
@@ -2477,7 +2483,7 @@ namespace CalviTo
             }
             catch
             {
-                //file error
+                textBoxActivity.AppendText("Error saving calibration file!\r\n");
             }
 
         }
@@ -2647,9 +2653,8 @@ namespace CalviTo
             }
 
 
-            // The return value is not checked. calTemp keeps the last successful reading if this
-            // request fails.
-            AskForTelemetry_Calibration();
+            // A failed request fails the test, so calTemp is never checked with a stale reading.
+            if (AskForTelemetry_Calibration() == 0xFFFF) return false;
 
             // With the calibrator simulating 0 °C, the reading must fall within ±100 °C. The loop
             // current must be between 4 and 20 mA, expressed in amps.
@@ -2692,14 +2697,14 @@ namespace CalviTo
                         RxStringAm = serialPort2.ReadTo("\r");
                         // Identity is accepted only when the first six characters of the reply
                         // match ansAmetek exactly. A reply shorter than six characters throws
-                        // here, and that exception is not a TimeoutException.
+                        // here, and the port is closed like on a timeout.
                         string sub = RxStringAm.Substring(0, 6);
                         if (stringComparer.Equals(ansAmetek, sub))
                             break;
                             else
                                 serialPort2.Close();
                     }
-                    catch (TimeoutException ex)
+                    catch (Exception ex)
                     {
                         serialPort2.Close();
                     }

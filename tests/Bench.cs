@@ -19,7 +19,7 @@ namespace CalviTo.Tests
         readonly Process process;
         readonly StringBuilder log = new StringBuilder();
 
-        /// <param name="devices">"transmitter" and/or "calibrator"; both when none is named.</param>
+        /// <param name="devices">"transmitter", "calibrator" and/or "other"; the first two when none is named.</param>
         public Bench(params string[] devices)
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Bench.exe");
@@ -45,6 +45,12 @@ namespace CalviTo.Tests
         public string Log
         {
             get { lock (log) return log.ToString(); }
+        }
+
+        /// <summary>Stops the devices answering, as a pulled cable does, or lets them answer again.</summary>
+        public void Pause(bool paused)
+        {
+            Process.Start("kill", (paused ? "-STOP " : "-CONT ") + process.Id).WaitForExit();
         }
 
         public void Dispose()

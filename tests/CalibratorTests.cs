@@ -31,7 +31,8 @@ namespace CalviTo.Tests
         [Fact]
         public void InitialTestWithoutCalibratorSaysSo()
         {
-            using (new Bench("transmitter"))
+            // Another instrument answers the probe with a short line.
+            using (new Bench("transmitter", "other"))
             using (Ui ui = Ui.Connected())
             {
                 ui.Click("buttonInitTest");
@@ -39,6 +40,32 @@ namespace CalviTo.Tests
                 Assert.Contains("Can't connect to calibrator (Initial Test)", ui.Activity);
                 Assert.True(ui.Enabled("buttonInitTest"));
                 Assert.True(ui.PortOpen("serialPort1"));
+                Assert.False(ui.PortOpen("serialPort2"));
+            }
+        }
+
+        [Fact]
+        public void InitialTestFailsWhenADeviceStopsAnswering()
+        {
+            using (Bench transmitter = new Bench("transmitter"))
+            using (Bench calibrator = new Bench("calibrator"))
+            using (Ui ui = Ui.Connected())
+            {
+                // No temperature from the transmitter.
+                transmitter.Pause(true);
+                ui.Click("buttonInitTest");
+                transmitter.Pause(false);
+                Assert.StartsWith("TR PT100 failed the initial test!!", ui.Messages.Single());
+
+                // The calibrator falls silent before the loop current is read.
+                ui.Messages.Clear();
+                using (new System.Threading.Timer(state => calibrator.Pause(true), null, 15000, System.Threading.Timeout.Infinite))
+                    ui.Click("buttonInitTest");
+                calibrator.Pause(false);
+                Assert.EndsWith("Error connecting to Calibrator!\r\n", ui.Activity);
+                Assert.StartsWith("TR PT100 failed the initial test!!", ui.Messages.Single());
+                Assert.False(ui.PortOpen("serialPort2"));
+                Assert.True(ui.Enabled("buttonInitTest"));
             }
         }
 
@@ -56,6 +83,7 @@ namespace CalviTo.Tests
                 Assert.Contains("Success setting rref", ui.Activity);
                 foreach (string box in new[] { "textBox1", "textBox2", "textBox3" })
                     Assert.StartsWith("402,5", ui.Text(box));
+                Assert.False(ui.Enabled("buttonStart"));
             }
         }
 
@@ -82,7 +110,8 @@ namespace CalviTo.Tests
                 Assert.Equal(new[] { "Calibrage départ pour sn: " + sn, "End of calibration for sn: " + sn }, ui.Messages);
                 Assert.Equal(new[] { "SN " + sn, "3-Wires;402,5;-,2;-174,8;,2;100,2;300,2;", "4-Wires;402,5;-,05;-174,95;,05;100,05;300,05;" }, File.ReadAllLines(file));
                 Assert.True(string.CompareOrdinal(ui.Text("label13"), elapsed) > 0);
-                foreach (string button in new[] { "buttonStart", "buttonStop", "buttonAskTelemetry", "buttonSetConfigs", "buttonLoadConfigs", "buttonGetCalib", "buttonSetCalib", "buttonInitTest", "buttonStartAutoCalib", "button1" })
+                Assert.False(ui.Enabled("buttonStart"));
+                foreach (string button in new[] { "buttonStop", "buttonAskTelemetry", "buttonSetConfigs", "buttonLoadConfigs", "buttonGetCalib", "buttonSetCalib", "buttonInitTest", "buttonStartAutoCalib", "button1" })
                     Assert.True(ui.Enabled(button), button);
                 Assert.False(ui.Enabled("buttonDisConCalib"));
 
@@ -104,22 +133,36 @@ namespace CalviTo.Tests
             {
                 ui.SaveAs = file;
                 ui.Inputs.Enqueue("5");
-                ui.Click("buttonStartAutoCalib");
-                Assert.Contains("Measuring -175° (3-Wires)", ui.Activity);
+                // Arrêtez during the 60 s wait before the first reading, then once timer1 takes the readings.
+                foreach (bool duringTheWait in new[] { true, false })
+                {
+                    System.Windows.Forms.Timer stopper = new System.Windows.Forms.Timer { Interval = 500, Enabled = duringTheWait };
+                    stopper.Tick += (sender, e) =>
+                    {
+                        if (ui.Activity.EndsWith("Measuring -175° (3-Wires)\r\n"))
+                        {
+                            stopper.Stop();
+                            ui.Click("buttonDisConCalib");
+                        }
+                    };
+                    ui.Click("buttonStartAutoCalib");
+                    Assert.EndsWith("Measuring -175° (3-Wires)\r\n", ui.Activity);
 
-                ui.Click("buttonDisConCalib");
-                int logged = bench.Log.Length;
-                string elapsed = ui.Text("label13");
-                ui.Pump(40);
+                    if (!duringTheWait)
+                        ui.Click("buttonDisConCalib");
+                    int logged = bench.Log.Length;
+                    string elapsed = ui.Text("label13");
+                    ui.Pump(40);
 
-                Assert.Equal("", bench.Log.Substring(logged));
-                Assert.Equal(elapsed, ui.Text("label13"));
-                Assert.DoesNotContain("Error", ui.Activity);
-                Assert.False(ui.PortOpen("serialPort2"));
-                Assert.True(ui.PortOpen("serialPort1"));
-                Assert.True(ui.Enabled("buttonStartAutoCalib"));
-                Assert.True(ui.Enabled("buttonAskTelemetry"));
-                Assert.False(ui.Enabled("buttonDisConCalib"));
+                    Assert.Equal("", bench.Log.Substring(logged));
+                    Assert.Equal(elapsed, ui.Text("label13"));
+                    Assert.DoesNotContain("Error", ui.Activity);
+                    Assert.False(ui.PortOpen("serialPort2"));
+                    Assert.True(ui.PortOpen("serialPort1"));
+                    Assert.True(ui.Enabled("buttonStartAutoCalib"));
+                    Assert.True(ui.Enabled("buttonAskTelemetry"));
+                    Assert.False(ui.Enabled("buttonDisConCalib"));
+                }
             }
             File.Delete(file);
         }
