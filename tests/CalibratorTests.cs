@@ -134,17 +134,18 @@ namespace CalviTo.Tests
                 ui.SaveAs = file;
                 ui.Inputs.Enqueue("5");
                 // Arrêtez during the 60 s wait before the first reading, then once timer1 takes the readings.
+                System.Windows.Forms.Timer stopper = new System.Windows.Forms.Timer { Interval = 500 };
+                stopper.Tick += (sender, e) =>
+                {
+                    if (ui.Activity.EndsWith("Measuring -175° (3-Wires)\r\n"))
+                    {
+                        stopper.Stop();
+                        ui.Click("buttonDisConCalib");
+                    }
+                };
                 foreach (bool duringTheWait in new[] { true, false })
                 {
-                    System.Windows.Forms.Timer stopper = new System.Windows.Forms.Timer { Interval = 500, Enabled = duringTheWait };
-                    stopper.Tick += (sender, e) =>
-                    {
-                        if (ui.Activity.EndsWith("Measuring -175° (3-Wires)\r\n"))
-                        {
-                            stopper.Stop();
-                            ui.Click("buttonDisConCalib");
-                        }
-                    };
+                    stopper.Enabled = duringTheWait;
                     ui.Click("buttonStartAutoCalib");
                     Assert.EndsWith("Measuring -175° (3-Wires)\r\n", ui.Activity);
 
