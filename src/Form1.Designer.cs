@@ -294,7 +294,7 @@ namespace CalviTo
             this.buttonAskTelemetry.TabIndex = 5;
             this.buttonAskTelemetry.Text = "Demander Info";
             this.buttonAskTelemetry.UseVisualStyleBackColor = true;
-            this.buttonAskTelemetry.Click += new System.EventHandler(this.button1_Click);
+            this.buttonAskTelemetry.Click += new System.EventHandler(this.buttonAskTelemetry_Click);
             // 
             // label2
             // 
@@ -356,7 +356,7 @@ namespace CalviTo
             this.comboBoxProbe.Name = "comboBoxProbe";
             this.comboBoxProbe.Size = new System.Drawing.Size(121, 21);
             this.comboBoxProbe.TabIndex = 13;
-            this.comboBoxProbe.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBoxProbe.SelectedIndexChanged += new System.EventHandler(this.comboBoxProbe_SelectedIndexChanged);
             // 
             // textBoxTempMin
             // 
@@ -368,8 +368,8 @@ namespace CalviTo
             this.textBoxTempMin.Name = "textBoxTempMin";
             this.textBoxTempMin.Size = new System.Drawing.Size(88, 20);
             this.textBoxTempMin.TabIndex = 14;
-            this.textBoxTempMin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox4_KeyDown);
-            this.textBoxTempMin.Leave += new System.EventHandler(this.textBox4_Leave);
+            this.textBoxTempMin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxTempMin_KeyDown);
+            this.textBoxTempMin.Leave += new System.EventHandler(this.textBoxTempMin_Leave);
             // 
             // textBoxCurrMax
             // 
@@ -381,8 +381,8 @@ namespace CalviTo
             this.textBoxCurrMax.Name = "textBoxCurrMax";
             this.textBoxCurrMax.Size = new System.Drawing.Size(88, 20);
             this.textBoxCurrMax.TabIndex = 15;
-            this.textBoxCurrMax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox5_KeyDown);
-            this.textBoxCurrMax.Leave += new System.EventHandler(this.textBox5_Leave);
+            this.textBoxCurrMax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxCurrMax_KeyDown);
+            this.textBoxCurrMax.Leave += new System.EventHandler(this.textBoxCurrMax_Leave);
             // 
             // textBoxCurrMin
             // 
@@ -1182,7 +1182,7 @@ namespace CalviTo
             this.button1.TabIndex = 110;
             this.button1.Text = "Calib. RREF";
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // textBox1
             // 

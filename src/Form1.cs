@@ -481,7 +481,7 @@ namespace CalviTo
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonAskTelemetry_Click(object sender, EventArgs e)
         {
             //Send reading request to PT100
             label11.Text = "";
@@ -663,7 +663,7 @@ namespace CalviTo
             
         }
 
-        private void textBox4_KeyDown(object sender, KeyEventArgs e)
+        private void textBoxTempMin_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -690,7 +690,7 @@ namespace CalviTo
             }
         }
 
-        private void textBox4_Leave(object sender, EventArgs e)
+        private void textBoxTempMin_Leave(object sender, EventArgs e)
         {
             double aux = 0;
             if (Double.TryParse(textBoxTempMin.Text, out aux))
@@ -759,7 +759,7 @@ namespace CalviTo
             }
         }
 
-        private void textBox5_KeyDown(object sender, KeyEventArgs e)
+        private void textBoxCurrMax_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -786,7 +786,7 @@ namespace CalviTo
             }
         }
 
-        private void textBox5_Leave(object sender, EventArgs e)
+        private void textBoxCurrMax_Leave(object sender, EventArgs e)
         {
             int aux = 0;
             if (Int32.TryParse(textBoxCurrMax.Text, out aux))
@@ -1898,7 +1898,7 @@ namespace CalviTo
             tempReactMem = trackBar1.Value;
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxProbe_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (comboBoxProbe.SelectedIndex == 0)
             {
@@ -2124,7 +2124,7 @@ namespace CalviTo
 
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             //disable buttons
             buttonInitTest.Enabled = false;
