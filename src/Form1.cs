@@ -1349,8 +1349,6 @@ namespace CalviTo
             labelC2W.Text = "";
             label36.Text = "";
 
-            char sep = System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator[0];
-
             labelC2W.Text = "";
             try
             {
@@ -1978,14 +1976,11 @@ namespace CalviTo
 
         private string GetDate_ToSN()
         {
-            DateTime date_today = DateTime.Today;
-            string s_date_today = date_today.ToString("d");
-            string snStr = "";
+            string s_date_today = DateTime.Today.ToString("d");
             // Relies on the culture's short date being dd/MM/yyyy. Characters 8-9, 3-4 and 0-1
             // then give year, month and day. Another date pattern would produce a different
             // string.
-            snStr = s_date_today.Substring(8, 2) + s_date_today.Substring(3, 2) + s_date_today.Substring(0, 2);
-            return snStr; //YYMMDD
+            return s_date_today.Substring(8, 2) + s_date_today.Substring(3, 2) + s_date_today.Substring(0, 2); //YYMMDD
         }
 
         private double AskForTelemetry_Calibration()
@@ -2392,7 +2387,7 @@ namespace CalviTo
 
             for (i = 0; i < 5; i++)
             {
-                rVal += (float)rawADCvals[i];
+                rVal += rawADCvals[i];
             }
 
             rVal = rVal / 5;
